@@ -1,0 +1,20 @@
+namespace DataVectorInterfaces
+{
+    public delegate void EndDataVectorChangeHandler(IDataVector DataVector);
+
+    public interface IDataVector
+    {
+    }
+
+    public interface IDataHolder
+    {
+    }
+
+    public interface IDataContainer
+    {
+    }
+
+    public interface IAnnotationObject
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace NorleriaDefines
+{
+    public enum AnnotationTypes
+    {
+    }
+
+    public enum AxisTypes
+    {
+    }
+}
